@@ -13,7 +13,7 @@ namespace UnityEngine
 
     public class Collision
     {
-        public Collision(GameObject gameObject)
+        internal Collision(GameObject gameObject)
         {
             this.gameObject = gameObject;
         }
