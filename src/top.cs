@@ -190,13 +190,13 @@ public class top : MonoBehaviour
             }
             gameObject.GetComponent<Rigidbody>().useGravity = true;
             
-            // Every moving touch applies the first touch's delta. For example, 100 px moves the
+            // Every moving touch applies its own delta. For example, 100 px moves the
             // ball 0.6 units, and x is held within [-3, 3].
             foreach (Touch Touch in Input.touches)
             {
                 if (Touch.phase == TouchPhase.Moved)
                 {
-                    Vector2 touchdpos = Input.GetTouch(0).deltaPosition;
+                    Vector2 touchdpos = Touch.deltaPosition;
                     float x =gameObject.transform.position.x + touchdpos.x *0.006f ;
                     Vector3 position = new Vector3(Mathf.Clamp(x, -3f, 3f), transform.position.y, transform.position.z);
                     gameObject.transform.position = position;

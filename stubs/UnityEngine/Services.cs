@@ -72,11 +72,6 @@ namespace UnityEngine
 
         public static Touch[] touches => touchList.ToArray();
 
-        public static Touch GetTouch(int index)
-        {
-            return touchList[index];
-        }
-
         public static bool GetKeyDown(KeyCode key)
         {
             return keys.Contains(key);
