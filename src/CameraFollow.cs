@@ -17,9 +17,8 @@ public class CameraFollow : MonoBehaviour
 	private void FixedUpdate()
 	{
 
-			Vector3 v = this.Hedef.position + this.offset;
-			Vector3 a = Vector3.Lerp(base.transform.position, new Vector3(0f, v.y, v.z), this.hassaslik);
-			base.transform.position = a;
+			Vector3 hedefKonum = Hedef.position + offset;
+			transform.position = Vector3.Lerp(transform.position, new Vector3(0f, hedefKonum.y, hedefKonum.z), hassaslik);
 
 	}
 }
