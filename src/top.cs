@@ -62,7 +62,7 @@ public class top : MonoBehaviour
                 {
                     other.gameObject.tag = "girdi";
                 }
-                Transform Yazi2 = Instantiate(Yazi, gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as Transform;
+                Transform Yazi2 = Instantiate(Yazi, gameObject.transform.position, Quaternion.Euler(0, 0, 0));
                 Yazi2.gameObject.GetComponent<TextMesh>().text = "+1";
                 Yazi2.gameObject.GetComponent<TextMesh>().color = Color.white;
                 // Snapping z to the step keeps the ball lined up with the staircase despite drift.
@@ -90,7 +90,7 @@ public class top : MonoBehaviour
             if (Cogaltma.Menub == false && Cogaltma.BeklemeB == false && Cogaltma.GameOverB == false)
             {
                 perfecti = 0;
-                Transform BombaPatlama2 =Instantiate(BombaPatlama, new Vector3(other.gameObject.transform.position.x, other.gameObject.transform.position.y+0.3f, other.gameObject.transform.position.z), Quaternion.Euler(0, 0, 0)) as Transform;
+                Transform BombaPatlama2 =Instantiate(BombaPatlama, new Vector3(other.gameObject.transform.position.x, other.gameObject.transform.position.y+0.3f, other.gameObject.transform.position.z), Quaternion.Euler(0, 0, 0));
                 Destroy(BombaPatlama2.gameObject, 1f);
                 // While invulnerable, a bomb acts as a plain step: one step is spawned, no point
                 // is scored, and the protection is spent.
@@ -142,7 +142,7 @@ public class top : MonoBehaviour
                 // because the count restarts from 0.
                 if (perfecti == 3)
                 {
-                    Transform ElmasPatlama2 = Instantiate(ElmasPatlama, other.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as Transform;
+                    Instantiate(ElmasPatlama, other.gameObject.transform.position, Quaternion.Euler(0, 0, 0));
                     SesManager.sesS.PlayOneShot(SesManager.EpicWS);
                     PlayerPrefs.SetInt("Elmas", PlayerPrefs.GetInt("Elmas") + 1);
                     // Shows the flame ball through FixedUpdate until renkdegis clears it 1 s
@@ -155,11 +155,11 @@ public class top : MonoBehaviour
                 }
                 else
                 {
-                    Transform Perfect2 = Instantiate(Perfect, other.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as Transform;
+                    Instantiate(Perfect, other.gameObject.transform.position, Quaternion.Euler(0, 0, 0));
                 }
                 SesManager.sesS.PlayOneShot(SesManager.BasketSesiS);
                 GetComponent<Rigidbody>().velocity = new Vector3(0, 4, -1.075f);
-                Transform Yazi2 = Instantiate(Yazi, other.gameObject.transform.position, Quaternion.Euler(0, 0, 0)) as Transform;
+                Transform Yazi2 = Instantiate(Yazi, other.gameObject.transform.position, Quaternion.Euler(0, 0, 0));
                 Yazi2.gameObject.GetComponent<TextMesh>().text = "+3";
                 Yazi2.gameObject.GetComponent<TextMesh>().color = Color.red;
                 other.gameObject.transform.parent.gameObject.tag = "girdi";
