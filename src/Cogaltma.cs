@@ -58,7 +58,7 @@ public class Cogaltma : MonoBehaviour
 
 	private float eksi;
 
-	public static int j;
+	public static int renkSeti;
 
 	public static float sayac = 4;
 
@@ -116,15 +116,15 @@ public class Cogaltma : MonoBehaviour
 		Social.localUser.Authenticate (success => {
 			//Her iki durunda da bir beklenti yok
 		});
-		MerdivenlerS = this.Merdivenler; 
-		KirmiziS = this.Kirmizi; 
-		MaviS = this.Mavi;
-		YesilS = this.Yesil;
-		GriS = this.Gri;
-		MorS = this.Mor;
-		PempeS = this.Pempe;
-		TuruncuS = this.Turuncu;
-		SariS = this.Sari;
+		MerdivenlerS = Merdivenler; 
+		KirmiziS = Kirmizi; 
+		MaviS = Mavi;
+		YesilS = Yesil;
+		GriS = Gri;
+		MorS = Mor;
+		PempeS = Pempe;
+		TuruncuS = Turuncu;
+		SariS = Sari;
 		color = default(Color);
 		
 	}
@@ -143,7 +143,7 @@ public class Cogaltma : MonoBehaviour
 		eksi = 0;
 		sayac = 4;
 		StartCoroutine(bekle());
-		j = Random.Range(0, 8);
+		renkSeti = Random.Range(0, 8);
 	}
 
 	public void GoMenuGame()
@@ -168,7 +168,7 @@ public class Cogaltma : MonoBehaviour
 	}
 
 	public static int renksayaci;
-	public static void MerdivenCogalt(int sa)
+	public static void MerdivenCogalt(int adet)
 	{
 
 		if (Menub == false)
@@ -176,36 +176,36 @@ public class Cogaltma : MonoBehaviour
 			if (GameOverB == false)
 			{
 
-				for (int i = 0; i < sa; i++)
+				for (int i = 0; i < adet; i++)
 				{
-					int num;
+					int merdivenNo;
 					if (sayac < 4f)
 					{
-						num = 0;
+						merdivenNo = 0;
 					}
 
 					else if (sayac > 3 && sayac < 10)
 					{
-						num = Random.Range(1, 6);
+						merdivenNo = Random.Range(1, 6);
 					}
 					else if (sayac > 9 && sayac < 14)
 					{
-						num = Random.Range(6, 26);
+						merdivenNo = Random.Range(6, 26);
 					}
 					else if (sayac > 13 && sayac < 24)
 					{
-						num = Random.Range(26, 56);
+						merdivenNo = Random.Range(26, 56);
 					}
 					else
 					{
-						num = Random.Range(56, Cogaltma.MerdivenlerS.Length);
+						merdivenNo = Random.Range(56, Cogaltma.MerdivenlerS.Length);
 
 					}
 					
 
-					merdivenO  = Instantiate(MerdivenlerS[num],new Vector3(0f, -(sayac*0.385f), -(sayac*0.925f)), Quaternion.Euler(0f, 0f, 0f));
+					merdivenO  = Instantiate(MerdivenlerS[merdivenNo],new Vector3(0f, -(sayac*0.385f), -(sayac*0.925f)), Quaternion.Euler(0f, 0f, 0f));
 
-					switch (Cogaltma.j)
+					switch (Cogaltma.renkSeti)
 					 {
 						case 0:
 							material = new Material(Shader.Find("Standard"));

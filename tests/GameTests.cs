@@ -215,7 +215,7 @@ public class GameTests
         Play("click StartGame", "wait 2");
         for (int j = 0; j < 8; j++)
         {
-            (Cogaltma.j, Cogaltma.renksayaci, Cogaltma.terssayma) = (j, 0, false);
+            (Cogaltma.renkSeti, Cogaltma.renksayaci, Cogaltma.terssayma) = (j, 0, false);
             int before = host.Steps().Count();
             Cogaltma.MerdivenCogalt(46);
             var colours = host.Steps().Skip(before).Select(Colour);
