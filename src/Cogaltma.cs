@@ -148,7 +148,7 @@ public class Cogaltma : MonoBehaviour
 
 	public void GoMenuGame()
 	{
-		ReklamScript.InsterstitialGoster();
+		ReklamScript.InterstitialGoster();
 		puan = 0;
 		renksayaci = 0;
 		eksi = 0;

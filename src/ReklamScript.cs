@@ -21,7 +21,7 @@ public class ReklamScript : MonoBehaviour
         interstitial.LoadAd(new AdRequest());
     }
 
-    public static void InsterstitialGoster()
+    public static void InterstitialGoster()
     {
         if (interstitial.IsLoaded())
         {
